@@ -2,6 +2,7 @@
 # Starts the site on http://127.0.0.1:8080/ (nginx + fastcgi-mono-server4), the provider stand-in at /FowRchgApi.
 set -e
 root=$(cd "$(dirname "$0")" && pwd)
+dotnet build "$root/src" -nologo -v q
 cat > /tmp/TelRchgSys-nginx.conf <<CONF
 pid /tmp/TelRchgSys-nginx.pid;
 error_log /tmp/TelRchgSys-nginx.log;
@@ -21,5 +22,6 @@ http {
 }
 CONF
 nginx -c /tmp/TelRchgSys-nginx.conf -s stop 2>/dev/null || true
+pkill -f fastcgi-mono-server4 && sleep 1 || true
 nginx -c /tmp/TelRchgSys-nginx.conf
 exec fastcgi-mono-server4 /applications=/:$root/src,/FowRchgApi:$root/stubs/FowRchgApi /socket=tcp:127.0.0.1:9000

@@ -3,11 +3,11 @@
 <!DOCTYPE html>
 <html>
 <head runat="server">
-    <title>Flow recharge result</title>
+  <title>Flow recharge result</title>
 </head>
 <body>
-    <form id="frm_TelFlowRcg" runat="server">
-        <asp:Image ID="img_PrntRchgRest" runat="server" AlternateText="Recharge result" Visible="false" />
-    </form>
+  <form id="frm_TelFlowRcg" runat="server">
+    <asp:Image ID="img_PrntRchgRest" runat="server" AlternateText="Recharge result" Visible="false" />
+  </form>
 </body>
 </html>
