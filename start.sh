@@ -22,6 +22,6 @@ http {
 }
 CONF
 nginx -c /tmp/TelRchgSys-nginx.conf -s stop 2>/dev/null || true
-pkill -f fastcgi-mono-server4 && sleep 1 || true
+pkill -f fastcgi-mono-server4 || true; sleep 1
 nginx -c /tmp/TelRchgSys-nginx.conf
 exec fastcgi-mono-server4 /applications=/:$root/src,/FowRchgApi:$root/stubs/FowRchgApi /socket=tcp:127.0.0.1:9000
