@@ -215,13 +215,13 @@ namespace TelRchgSys_PSL
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            string[] CliCity = cas_TelNberHdl.MbilSegm;
+            string[] MbilSegm = cas_TelNberHdl.MbilSegm;
 
-            string[] UniCity = cas_TelNberHdl.TlcmSegm;
+            string[] TlcmSegm = cas_TelNberHdl.TlcmSegm;
 
-            string[] MobCity = cas_TelNberHdl.UncmSegm;
+            string[] UncmSegm = cas_TelNberHdl.UncmSegm;
 
-            if ((CliCity[0] == "-1") || (UniCity[0] == "-1") || (MobCity[0] == "-1"))
+            if ((MbilSegm[0] == "-1") || (TlcmSegm[0] == "-1") || (UncmSegm[0] == "-1"))
             {
                 Response.Write(cas_ScpGnrtHdl.Cls_WebPages());
             }

@@ -65,13 +65,13 @@ namespace TelRchgSys_PSL
 
                 if ((OdeNberChek[0] != "Ilgl") && (FlowTypeChek[0] != "Ilgl") && (TelFlowChek[0] != "Ilgl"))
                 {
-                    string[] InnerNber_1 = cas_TelNberHdl.MbilSegm;
+                    string[] MbilSegm = cas_TelNberHdl.MbilSegm;
 
-                    string[] InnerNber_2 = cas_TelNberHdl.TlcmSegm;
+                    string[] TlcmSegm = cas_TelNberHdl.TlcmSegm;
 
-                    string[] InnerNber_3 = cas_TelNberHdl.UncmSegm;
+                    string[] UncmSegm = cas_TelNberHdl.UncmSegm;
 
-                    if ((InnerNber_1[0] == "-1") || (InnerNber_2[0] == "-1") || (InnerNber_3[0]=="-1"))
+                    if ((MbilSegm[0] == "-1") || (TlcmSegm[0] == "-1") || (UncmSegm[0]=="-1"))
                     {
                         cas_FalInfoHdl.Lod_FailImge(img_PrntRchgRest, "~/Styles/images/Test/Fail_001.jpg");
 
