@@ -83,11 +83,11 @@ namespace TelRchgSys_PSL
 
                         if (PhoneChek[0] != "Ilgl")
                         {
-                            string[] FlowPrice = new string[] { FlowTypeChek[1], TelFlowChek[1] };
+                            string[] FlowOder = new string[] { FlowTypeChek[1], TelFlowChek[1] };
 
                             string FowRchgRst;
 
-                            FowRchgRst = cas_FowRchgHdl.Get_FowRchgRst(FlowPrice, OdeNberChek[1], PhoneChek[1]);
+                            FowRchgRst = cas_FowRchgHdl.Get_FowRchgRst(FlowOder, OdeNberChek[1], PhoneChek[1]);
 
                             JObject jsonRord = (JObject)JsonConvert.DeserializeObject(FowRchgRst);
 

@@ -10,11 +10,11 @@ namespace TelRchgSys_DAL
 {
     public class FowRchgHdl
     {
-        public string Get_FowRchgRst(string[] FlowPrice, string strMchOdeNo, string strRchgPhne)
+        public string Get_FowRchgRst(string[] FlowOder, string strMchOdeNo, string strRchgPhne)
         {
             string strRchgUrl = ConfigurationManager.AppSettings["FowRchgUrl"]
-                              + "?FlowType=" + HttpUtility.UrlEncode(FlowPrice[0], Encoding.UTF8)
-                              + "&RchgFlow=" + HttpUtility.UrlEncode(FlowPrice[1], Encoding.UTF8)
+                              + "?FlowType=" + HttpUtility.UrlEncode(FlowOder[0], Encoding.UTF8)
+                              + "&RchgFlow=" + HttpUtility.UrlEncode(FlowOder[1], Encoding.UTF8)
                               + "&MchOdeNo=" + HttpUtility.UrlEncode(strMchOdeNo, Encoding.UTF8)
                               + "&RchgPhne=" + HttpUtility.UrlEncode(strRchgPhne, Encoding.UTF8);
 
