@@ -66,20 +66,20 @@ namespace TelRchgSys_PSL
 
         protected void btn_ChekPhneNber_Click(object sender, EventArgs e)
         {
-            string[] cls_MsgeType;
+            string[] PhneChek;
 
-            cls_MsgeType = cas_BtnCtrlHdl.Chk_PhneNber(txt_LoadPhneNber);
+            PhneChek = cas_BtnCtrlHdl.Chk_PhneNber(txt_LoadPhneNber);
 
             //=============
 
             string strMsge;
 
-            strMsge = cas_ScpGnrtHdl.Gen_MsgeCont(cls_MsgeType[1]);
+            strMsge = cas_ScpGnrtHdl.Gen_MsgeCont(PhneChek[1]);
 
             ScriptManager.RegisterClientScriptBlock(this, Page.GetType(),
                                                     "PhneChek", strMsge, false);
 
-            PhneAttr = new string[] { cls_MsgeType[2], cls_MsgeType[3] };
+            PhneAttr = new string[] { PhneChek[2], PhneChek[3] };
 
 
             switch (PhneAttr[0])
