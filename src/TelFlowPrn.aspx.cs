@@ -42,12 +42,7 @@ namespace TelRchgSys_PSL
         {
             set { ViewState["PhneAttr"] = value; }
 
-            get
-            {
-                Object Default = ViewState["PhneAttr"];
-
-                return (string[])Default;
-            }
+            get { return (string[])ViewState["PhneAttr"]; }
         }
 
         string PhneFlow

@@ -49,8 +49,6 @@ namespace TelRchgSys_PSL
             if (!(string.IsNullOrWhiteSpace(strMchOdeNo) || string.IsNullOrWhiteSpace(strRchgFlow) ||
                   string.IsNullOrWhiteSpace(strRchgPhne) || string.IsNullOrWhiteSpace(strFlowType)))
             {
-                string[] ArrAgntName = new string[] { "AgntName", DBEAttrHdl.AgntName };
-
                 string[,] agntbuss;
 
                 string[] OdeNberChek;
@@ -59,7 +57,7 @@ namespace TelRchgSys_PSL
 
                 string[] FlowTypeChek = cas_FowTypeHdl.Chk_FlowType(strFlowType);
 
-                OdeNberChek = cas_OdeNberHdl.Chk_OderNber(ArrAgntName[1], agntbuss[0, 1], strMchOdeNo);
+                OdeNberChek = cas_OdeNberHdl.Chk_OderNber(DBEAttrHdl.AgntName, agntbuss[0, 1], strMchOdeNo);
 
                 string[] TelFlowChek = cas_TelFlowHdl.Chk_PhneFlow(strRchgFlow);
 
